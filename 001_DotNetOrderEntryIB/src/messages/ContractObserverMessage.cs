@@ -1,0 +1,7 @@
+namespace DotNet.OrderEntry.IB.messages
+{
+    public class ContractObserverMessage
+    {
+        public ContractDetailsMessage ContractDetailsMessage { get; set; }
+    }
+}
