@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
 using DevExpress.Utils;
 using DotNet.OrderEntry.IB;
-using DotNet.OrderEntry.IB.data;
 using DotNet.OrderEntry.IB.messages;
 using DotNet.OrderEntry.IBForm.Properties;
 using DevExpress.XtraBars;
@@ -17,7 +16,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Commands;
 using DotNet.OrderEntry.IBForm.controls;
 using System.Threading;
-using DotNet.OrderEntry.IBForm.common;
 
 namespace DotNet.OrderEntry.IBForm
 {

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors.Repository;
 using DotNet.OrderEntry.IB;
 using DotNet.OrderEntry.IB.managers;
 using DotNet.OrderEntry.IB.types;
+using messages = DotNet.OrderEntry.IB.messages;
 using IBApi;
 using LogicNP.CryptoLicensing;
 using System;
@@ -1602,6 +1603,7 @@ namespace DotNet.OrderEntry.IBForm
             this.textBoxSymbol.Name = "textBoxSymbol";
             this.textBoxSymbol.Size = new System.Drawing.Size(0, 20);
             this.textBoxSymbol.TabIndex = 45;
+            this.textBoxSymbol.TextChanged += new System.EventHandler(this.TextBoxSymbol_TextChanged);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(421, 340);
