@@ -296,11 +296,13 @@ namespace IBApi
         private readonly EClientSocket socket;
         private readonly EReaderSignal signal;
         private readonly ConcurrentQueue<string> queue = new ConcurrentQueue<string>();
+        private readonly TextReader input;
 
         public EReader(EClientSocket clientSocket, EReaderSignal signal)
         {
             socket = clientSocket;
             this.signal = signal;
+            input = clientSocket.In;
         }
 
         public void Start()
@@ -310,7 +312,7 @@ namespace IBApi
                 try
                 {
                     string line;
-                    while ((line = socket.In.ReadLine()) != null)
+                    while ((line = input.ReadLine()) != null)
                     {
                         queue.Enqueue(line);
                         signal.issueSignal();
@@ -330,7 +332,8 @@ namespace IBApi
             {
                 if (line == ClosedMarker)
                 {
-                    socket.Closed();
+                    if (socket.In == input)
+                        socket.Closed();
                     socket.Wrapper.connectionClosed();
                 }
                 else
