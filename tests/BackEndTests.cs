@@ -103,6 +103,7 @@ namespace Tests
             var updates = new List<string>();
             client.DisplayGroupUpdated += (reqId, info) => { lock (updates) updates.Add(reqId + " " + info); };
             client.ClientSocket.subscribeToGroupEvents(9002, 2);
+            App.Pump(() => { lock (updates) return updates.Count == 1; });
             tws.Server.Command("group 2 GLOBX");
             App.Pump(() => { lock (updates) return updates.Count == 2; });
             Assert.Equal(new[] { "9002 none", "9002 100002@SMART" }, updates);
