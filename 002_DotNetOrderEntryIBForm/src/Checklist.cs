@@ -248,7 +248,7 @@ namespace DotNet.OrderEntry.IBForm
 
         private void accordionControl_ExpandStateChanging(object sender, ExpandStateChangingEventArgs e)
         {
-            if (e.NewState == AccordionElementState.Collapsed)
+            if (e.NewState == AccordionElementState.Expanded)
             {
                 ResizeFormOptionsGreeks(true);
                 Properties.Settings.Default.checklist_expandgreeks = true;

@@ -1086,8 +1086,8 @@ namespace DotNet.OrderEntry.IBForm
                 {
                     currentContractDetails = message.ContractDetailsMessage.ContractDetails;
                     UpdateOrderEntryFormsData();
-                    UpdateChartTraderFormsData();
-                    UpdateChecklistFormsData();
+                    sc.Post(t => UpdateChartTraderFormsData(), null);
+                    sc.Post(t => UpdateChecklistFormsData(), null);
                 }
                 else
                 {

@@ -488,8 +488,11 @@ namespace DevExpress.XtraBars.Navigation
     }
 
     /// <summary>Element headers stacked from the top, each followed by its content while expanded.</summary>
-    public class AccordionControl : Control
+    public class AccordionControl : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public List<AccordionControlElement> Elements { get; } = new List<AccordionControlElement>();
         public ScrollBarMode ScrollBarMode { get; set; }
         public AnimationType AnimationType { get; set; }
