@@ -97,8 +97,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum DrawFocusRectStyle { None, RowFocus, CellFocus }
 
-    public class GridView
+    public class GridView : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public string Name { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public GridOptions OptionsSelection { get; } = new GridOptions();

@@ -304,7 +304,7 @@ namespace DevExpress.XtraEditors
         {
             public object Value;
             public string Display;
-            public override string ToString() { return Display; }
+            public override string ToString() { return Display ?? string.Empty; }
         }
 
         private void Fill()
