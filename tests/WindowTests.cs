@@ -38,6 +38,7 @@ namespace Tests
                 Assert.Equal(new DateTime(2026, 12, 11, 15, 55, 0), ((XYDiagram)control.Diagram).AxisX.WholeRange.MaxValue);
                 Assert.Equal(new DateTime(2026, 12, 11, 12, 55, 0), ((XYDiagram)control.Diagram).AxisX.VisualRange.MinValue);
 
+                App.Call(chart, "ChartBarTrading1_MouseLeave", null, EventArgs.Empty);
                 app.Tws.Server.Command("bar ACME 20261211 15:59:00 51.40 53.90 51.30 53.75 5000");
                 App.Pump(() => control.Series[0].Points[77].Values[3] == 53.75);
                 Assert.Equal(78, control.Series[0].Points.Count);
