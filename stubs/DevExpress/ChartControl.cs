@@ -20,7 +20,7 @@ namespace DevExpress.XtraCharts
 
         public ChartControl()
         {
-            DoubleBuffered = true;
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
             Series.Changed += Invalidate;
         }

@@ -350,10 +350,21 @@ namespace DevExpress.XtraBars
                 combo.SelectedIndexChanged += (s, e) => { if (!updating) EditValue = combo.SelectedItem; };
                 return combo;
             }
-            var box = new ToolStripTextBox { AutoSize = false, Width = EditWidth, ReadOnly = Edit?.ReadOnly ?? false };
+            var box = new EditBox { EditWidth = EditWidth, ReadOnly = Edit?.ReadOnly ?? false };
             box.Leave += (s, e) => EditValue = box.Text;
             box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) EditValue = box.Text; };
             return box;
+        }
+
+        /// <summary>A tool-strip text box as wide as the item's EditWidth.</summary>
+        private class EditBox : ToolStripTextBox
+        {
+            public int EditWidth;
+
+            public override Size GetPreferredSize(Size constrainingSize)
+            {
+                return new Size(EditWidth, base.GetPreferredSize(constrainingSize).Height);
+            }
         }
 
         protected override void Update(ToolStripItem link)

@@ -158,8 +158,14 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A label that sizes itself to its text, as the forms expect.</summary>
     public class LabelControl : Label
     {
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -304,7 +310,8 @@ namespace DevExpress.XtraEditors
         {
             public object Value;
             public string Display;
-            public override string ToString() { return Display ?? string.Empty; }
+            public SearchLookUpEdit Owner;
+            public override string ToString() { return Display ?? Owner.Properties.NullText ?? string.Empty; }
         }
 
         private void Fill()
@@ -313,7 +320,7 @@ namespace DevExpress.XtraEditors
                 .Select(r => new Row { Value = r[Properties.ValueMember], Display = Convert.ToString(r[Properties.DisplayMember]) }).ToList() ?? new List<Row>();
             Items.Clear();
             var match = rows.FirstOrDefault(r => Equals(r.Value, editValue));
-            if (match == null) Items.Add(new Row { Display = Properties.NullText });
+            if (match == null) Items.Add(new Row { Owner = this });
             Items.AddRange(rows.ToArray());
             SelectedItem = match ?? Items[0];
         }
