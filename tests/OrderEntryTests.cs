@@ -36,10 +36,12 @@ namespace Tests
                 var status = Get<BarButtonItem>(app, "barStatusConnection");
                 status.PerformClick();
                 Assert.Equal("Disconnected", status.Caption);
+                Assert.Equal("-", time.Caption);
                 Assert.False(app.Form.Client.ClientSocket.IsConnected());
                 status.PerformClick();
                 Assert.Equal("Connected", status.Caption);
                 Assert.True(app.Form.Client.ClientSocket.IsConnected());
+                App.Pump(() => time.Caption == Tws.Wednesday.ToString("hh:mm:ss tt"));
             }
         }
 

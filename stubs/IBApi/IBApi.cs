@@ -147,16 +147,21 @@ namespace IBApi
         void waitForSignal();
     }
 
+    /// <summary>
+    /// Each signal wakes every waiting thread once, so a processing thread left over from an earlier
+    /// connection can't take a signal meant for the current one.
+    /// </summary>
     public class EReaderMonitorSignal : EReaderSignal
     {
         private readonly object cs = new object();
-        private bool open;
+        private readonly ThreadLocal<long> seen = new ThreadLocal<long>();
+        private long generation;
 
         public void issueSignal()
         {
             lock (cs)
             {
-                open = true;
+                generation++;
                 Monitor.PulseAll(cs);
             }
         }
@@ -165,9 +170,9 @@ namespace IBApi
         {
             lock (cs)
             {
-                while (!open)
+                while (seen.Value == generation)
                     Monitor.Wait(cs);
-                open = false;
+                seen.Value = generation;
             }
         }
     }
