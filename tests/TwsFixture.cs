@@ -59,15 +59,10 @@ namespace Tests
         public void OnError(Exception error) { }
         public void OnCompleted() { }
 
-        public List<T> WaitFor(Func<List<T>, bool> done, int ms = 5000)
+        public List<T> WaitFor(Func<List<T>, bool> done)
         {
-            var until = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < until)
-            {
-                lock (Received) if (done(Received)) return Received.ToList();
-                Thread.Sleep(20);
-            }
-            lock (Received) throw new TimeoutException("received " + Received.Count);
+            App.Pump(() => { lock (Received) return done(Received); });
+            lock (Received) return Received.ToList();
         }
     }
 }
