@@ -77,7 +77,7 @@ namespace DevExpress.XtraCharts
         }
 
         /// <summary>The points inside the visual range once it is set, else every point.</summary>
-        private List<SeriesPoint> Visible(Series series)
+        private List<SeriesPoint> VisiblePoints(Series series)
         {
             var range = diagram.AxisX.VisualRange;
             if (series == null) return new List<SeriesPoint>();
@@ -112,7 +112,7 @@ namespace DevExpress.XtraCharts
         {
             base.OnPaint(e);
             var g = e.Graphics;
-            var candles = Visible(Candles);
+            var candles = VisiblePoints(Candles);
             var font = Legend.Font;
             DrawLegend(g, font);
             if (candles.Count == 0) return;
@@ -169,7 +169,7 @@ namespace DevExpress.XtraCharts
         private void DrawVolumes(Graphics g, List<SeriesPoint> candles, float slot)
         {
             var pane = VolumePane;
-            var volumes = Visible(Volumes).Where(v => candles.Any(c => c.DateTimeArgument == v.DateTimeArgument)).ToList();
+            var volumes = VisiblePoints(Volumes).Where(v => candles.Any(c => c.DateTimeArgument == v.DateTimeArgument)).ToList();
             double max = volumes.Count > 0 ? volumes.Max(v => v.Values[0]) : 0;
             foreach (var v in volumes)
             {
@@ -214,7 +214,7 @@ namespace DevExpress.XtraCharts
         /// <summary>The candle under the point, in the price pane.</summary>
         public ChartHitInfo CalcHitInfo(int x, int y)
         {
-            var candles = Visible(Candles);
+            var candles = VisiblePoints(Candles);
             var pane = PricePane;
             var info = new ChartHitInfo();
             if (candles.Count == 0 || !pane.Contains(x, y)) return info;
