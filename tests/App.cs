@@ -47,6 +47,16 @@ namespace Tests
             if (connect) Call(Form, "ConnectIB");
         }
 
+        /// <summary>Display group 1 shows the symbol; the form subscribes to it and takes its contract.</summary>
+        public void ShowGroup(string symbol)
+        {
+            Tws.Server.Command("group 1 " + symbol);
+            var group = Get<ComboBox>(Form, "comboBoxGroup");
+            group.SelectedIndex = 0;
+            group.SelectedIndex = 1;
+            Pump(() => Get<Label>(Form, "textBoxSymbol").Text == symbol);
+        }
+
         private void CloseDialogs()
         {
             foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())

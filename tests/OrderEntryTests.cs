@@ -15,14 +15,6 @@ namespace Tests
     {
         private static T Get<T>(App app, string field) { return App.Get<T>(app.Form, field); }
 
-        private static void Group(App app, string symbol)
-        {
-            app.Tws.Server.Command("group 1 " + symbol);
-            var group = Get<ComboBox>(app, "comboBoxGroup");
-            group.SelectedIndex = 0;
-            group.SelectedIndex = 1;
-        }
-
         [Fact]
         public void ConnectsShowsTheServerClockAndDisconnectsFromTheStatusBar()
         {
@@ -78,8 +70,8 @@ namespace Tests
             {
                 var symbol = Get<Label>(app, "textBoxSymbol");
                 var risk = Get<Label>(app, "labelRiskPerTradeDisp");
-                Group(app, "ACME");
-                App.Pump(() => symbol.Text == "ACME");
+                app.ShowGroup("ACME");
+                Assert.Equal("ACME", symbol.Text);
                 Assert.Equal("100", risk.Text);
 
                 app.Tws.Server.Command("group 1 ACME_20270115C55");
@@ -103,9 +95,7 @@ namespace Tests
         {
             using (var app = new App())
             {
-                Group(app, "ACME");
-                App.Pump(() => app.Form.currentContractDetails != null);
-                App.Pump(100);
+                app.ShowGroup("ACME");
                 Get<TextBox>(app, "textBoxBuy").Text = "20.00";
                 Get<TextBox>(app, "textBoxStop").Text = "19.50";
                 App.Call(app.Form, "TextBoxStop_Leave", null, EventArgs.Empty);
@@ -129,9 +119,7 @@ namespace Tests
         {
             using (var app = new App())
             {
-                Group(app, "GLOBX");
-                App.Pump(() => app.Form.currentContractDetails != null);
-                App.Pump(100);
+                app.ShowGroup("GLOBX");
                 app.Form.SetBuyStopPrice(0.8150, 0.8050);
                 Assert.Equal(new[] { "0.0100", "10000", "8150.00", "0.8250", "0.8350" }, Sizing(app));
                 App.Call(app.Form, "TextBoxBuy_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
@@ -151,9 +139,8 @@ namespace Tests
         {
             using (var app = new App())
             {
-                Group(app, "ACME");
-                App.Pump(() => app.Form.currentContractDetails != null && Get<BarEditItem>(app, "barEditItemManagedAccounts").EditValue != null);
-                App.Pump(100);
+                app.ShowGroup("ACME");
+                App.Pump(() => Get<BarEditItem>(app, "barEditItemManagedAccounts").EditValue != null);
                 Get<ComboBox>(app, "comboBoxOrderType").Text = "LMT";
                 Order(app, "ButtonLongOrder_Click", "20.00", "19.50");
                 App.Pump(() => app.Tws.Log.ToString().Contains("order 3 "));
@@ -181,9 +168,7 @@ namespace Tests
         {
             using (var app = new App())
             {
-                Group(app, "ACME");
-                App.Pump(() => app.Form.currentContractDetails != null);
-                App.Pump(100);
+                app.ShowGroup("ACME");
                 Order(app, "ButtonLongOrder_Click", "", "19.50");
                 Order(app, "ButtonLongOrder_Click", "20.00", "20.50");
                 Order(app, "ButtonShortOrder_Click", "20.00", "19.50");

@@ -17,11 +17,7 @@ namespace Tests
     {
         private static T Open<T>(App app, string menuItem, string symbol) where T : Form
         {
-            app.Tws.Server.Command("group 1 " + symbol);
-            var group = App.Get<ComboBox>(app.Form, "comboBoxGroup");
-            group.SelectedIndex = 0;
-            group.SelectedIndex = 1;
-            App.Pump(() => App.Get<Label>(app.Form, "textBoxSymbol").Text == symbol);
+            app.ShowGroup(symbol);
             App.Get<BarButtonItem>(app.Form, menuItem).PerformClick();
             return Application.OpenForms.OfType<T>().Single();
         }
