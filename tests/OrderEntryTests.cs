@@ -203,6 +203,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ASaveKeepsTheSettingsThisRunDidNotChange()
+        {
+            using (var app = new App(connect: false))
+            {
+                // A new user: no settings file yet.
+                App.Settings.Save();
+                new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData))
+                    .GetFiles("user.config", SearchOption.AllDirectories).OrderBy(f => f.LastWriteTimeUtc).Last().Delete();
+                App.Settings.Reload();
+                Get<BarCheckItem>(app, "barCheckItemTopMost").PerformClick();
+                App.Settings.Reload();
+                Assert.Equal(app.Form.TopMost, App.Settings["pintopmost"]);
+                Assert.Equal("127.0.0.1", App.Settings["host"]);
+                Assert.Equal(7497, App.Settings["port"]);
+                Assert.Equal(100m, App.Settings["riskpertrade"]);
+            }
+        }
+
+        [Fact]
         public void AboutShowsTheProductAndVersion()
         {
             using (var app = new App(connect: false))

@@ -9,6 +9,16 @@ namespace DotNet.OrderEntry.IBForm.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>
+        /// Mono's provider writes an empty value for every setting not assigned in this run, so each
+        /// is assigned its own value first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties) this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("127.0.0.1")]
         public string host { get { return (string)this["host"]; } set { this["host"] = value; } }
 
