@@ -92,7 +92,9 @@ namespace Tests
                 control.Refresh();
                 var checks = App.Get<IList<Tuple<System.Drawing.Rectangle, Indicator>>>(control, "legendChecks");
                 var box = checks.Single(c => c.Item2.Name == "Median Price").Item1;
-                App.Call(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, box.X + 2, box.Y + 2, 0));
+                var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 2, box.Y + 2, 0);
+                App.Call(control, "OnMouseDown", click);
+                App.Call(control, "OnMouseClick", click);
                 Assert.Equal(8, view.Indicators.Count);
                 Assert.DoesNotContain(view.Indicators, i => i.Name == "Median Price");
             }

@@ -552,7 +552,7 @@ namespace DotNet.OrderEntry.IBForm
                 // swaps which one is passed first.
                 if (point.Values.Length > 1)
                 {
-                    if (Keyboard.IsKeyDown(Key.LeftCtrl))
+                    if (IsLeftCtrlDown())
                     {
                         // Retrieve the values corresponding to a candlestick point.
                         orderEntryForm.SetBuyStopPrice(point.Values[0], point.Values[1]);
@@ -564,6 +564,14 @@ namespace DotNet.OrderEntry.IBForm
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// WPF's Keyboard is read only here, so a press that misses a candle doesn't need PresentationCore.
+        /// </summary>
+        private static bool IsLeftCtrlDown()
+        {
+            return Keyboard.IsKeyDown(Key.LeftCtrl);
         }
 
         private void chartBarTrading1_QueryCursor(object sender, DevExpress.XtraCharts.QueryCursorEventArgs e)

@@ -38,7 +38,12 @@ namespace DevExpress.XtraCharts
         public object Diagram
         {
             get { return diagram; }
-            set { diagram = (XYDiagram)value; diagram.AxisX.VisualRange.Changed += Invalidate; }
+            set
+            {
+                diagram = (XYDiagram)value;
+                diagram.AxisX.VisualRange.Changed += Invalidate;
+                foreach (var pane in diagram.Panes) pane.Changed += Invalidate;
+            }
         }
 
         public Series[] SeriesSerializable

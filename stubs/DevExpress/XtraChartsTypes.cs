@@ -339,7 +339,9 @@ namespace DevExpress.XtraCharts
     {
         public string Name { get; set; }
         public int PaneID { get; set; }
-        public ChartElementVisibility Visibility { get; set; }
+        private ChartElementVisibility visibility;
+        public ChartElementVisibility Visibility { get { return visibility; } set { visibility = value; Changed?.Invoke(); } }
+        internal event Action Changed;
         public ScrollBarOptions ScrollBarOptions { get; } = new ScrollBarOptions();
         public PaneLayoutOptions LayoutOptions { get; } = new PaneLayoutOptions();
         public ChartTitle Title { get; } = new ChartTitle();
