@@ -78,11 +78,11 @@ namespace Tests
                 var chart = Open<ChartTrader>(app, "barButtonItemChartTrader", "ACME");
                 var control = App.Get<ChartControl>(chart, "chartBarTrading1");
                 app.Answer = form => DialogResult.OK;
-                foreach (var button in new[] { "barButtonAddBollingerBands", "barButtonAddEMA", "barButtonMedianPrice", "barButtonRegressionLine",
+                foreach (var button in new[] { "barButtonAddBollingerBands", "barButtonAddEMA", "barButtonMedianPrice", "barButtonRegressionLine", "barButtonItemAddATR",
                     "barButtonSimpleMovingAverage", "barButtonTriangularMovingAverage", "barButtonTypicalPrice", "barButtonWeightedClose", "barButtonWeightedMovingAverage" })
                     App.Get<BarButtonItem>(chart, button).PerformClick();
                 var view = (CandleStickSeriesView)control.Series[0].View;
-                Assert.Equal(new[] { "BB (20)", "EMA (9)", "Median Price", "Regression (Close)", "SMA (50)", "TMA (10)", "Typical Price", "Weighted Close", "WMA (50)" },
+                Assert.Equal(new[] { "BB (20)", "EMA (9)", "Median Price", "Regression (Close)", "ATR (10)", "SMA (50)", "TMA (10)", "Typical Price", "Weighted Close", "WMA (50)" },
                     view.Indicators.Select(i => i.Name));
                 var bands = (BollingerBands)view.Indicators[0];
                 Assert.Equal(2, bands.StandardDeviationMultiplier);
@@ -95,7 +95,7 @@ namespace Tests
                 var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + 2, box.Y + 2, 0);
                 App.Call(control, "OnMouseDown", click);
                 App.Call(control, "OnMouseClick", click);
-                Assert.Equal(8, view.Indicators.Count);
+                Assert.Equal(9, view.Indicators.Count);
                 Assert.DoesNotContain(view.Indicators, i => i.Name == "Median Price");
             }
         }

@@ -749,7 +749,24 @@ namespace DotNet.OrderEntry.IBForm
 
         private void barButtonItemATR_ItemClick(object sender, ItemClickEventArgs e)
         {
-
+            System.Guid guid = Guid.NewGuid();
+            var editor = new IndicatorEditorTriangularMovingAverage(e.Item.Name);
+            if (XtraDialog.Show(editor, "New " + e.Link.Caption, System.Windows.Forms.MessageBoxButtons.OKCancel)
+                == System.Windows.Forms.DialogResult.OK)
+            {
+                AverageTrueRange AverageTrueRange = new AverageTrueRange();
+                AverageTrueRange.CrosshairEnabled = DefaultBoolean.True;
+                AverageTrueRange.PointsCount = Convert.ToInt32(editor.textEditLength.Text);
+                AverageTrueRange.ShowInLegend = true;
+                AverageTrueRange.CheckableInLegend = true;
+                AverageTrueRange.Name = "ATR (" + editor.textEditLength.Text + ")";
+                AverageTrueRange.Color = editor.colorPicker.Color;
+                AverageTrueRange.Tag = guid;
+                AverageTrueRange.CrosshairLabelPattern = "{V:#.00}";
+                AverageTrueRange.CrosshairLabelVisibility = DefaultBoolean.True;
+                CandleStickSeriesView view = chartBarTrading1.Series[0].View as CandleStickSeriesView;
+                view.Indicators.Add(AverageTrueRange);
+            }
         }
 
         /// <summary>

@@ -216,6 +216,11 @@ namespace DevExpress.XtraCharts
         public Color BandsColor { get; set; }
     }
 
+    public class AverageTrueRange : Indicator
+    {
+        public int PointsCount { get; set; }
+    }
+
     public class RegressionLine : Indicator
     {
         public ValueLevel ValueLevel { get; set; }
