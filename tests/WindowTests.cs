@@ -121,7 +121,7 @@ namespace Tests
 
                 app.Form.SetBuyStopPrice(52.50, 52.35);
                 Assert.Equal("5.00", Text(checklist, "labelRiskToSpreadRatioDisp"));
-                app.Tws.Server.Command("quote ACME 52.40 52.50");
+                app.Tws.Server.Command("quote ACME 52.41 52.51");
                 App.Pump(() => Text(checklist, "labelSpreadDisp") == "0.10");
                 Assert.Equal("0.10", Text(checklist, "labelSpreadMaxDisp"));
                 Assert.Equal("1.50", Text(checklist, "labelRiskToSpreadRatioDisp"));
