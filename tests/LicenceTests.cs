@@ -27,7 +27,10 @@ namespace Tests
 
         private void Press(string window, string key)
         {
-            string id = XDoTool("search --sync --name \"" + window + "\"").Split('\n')[0];
+            // xdotool can fail on a window that closes while it searches, so the search is tried again.
+            string id = string.Empty;
+            for (int attempt = 0; attempt < 5 && id == string.Empty; attempt++)
+                id = XDoTool("search --sync --name \"" + window + "\"").Split('\n')[0];
             Assert.NotEqual(string.Empty, id);
             XDoTool("windowfocus --sync " + id);
             XDoTool("key --window " + id + " " + key);
