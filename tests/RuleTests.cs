@@ -34,7 +34,10 @@ namespace Tests
             Assert.Equal(0.8123, order.BuyPrice);
             Assert.Equal(0.7923, order.OneRTarget, 6);
             Assert.Equal(0.7723, order.TwoRTarget, 6);
-            Assert.Equal(-5000, order.OrderQuantity);
+            // Toward zero, as the long twin of these prices sizes 4999.
+            Assert.Equal(-4999, order.OrderQuantity);
+            // 0.30 a share short: 333 shares lose 99.90 at the stop, 334 would lose 100.20.
+            Assert.Equal(-333, new BracketOrder("A", "ACME", "LMT", "AON", 9.70, 10.004, 100, "1R", false, 50, false).OrderQuantity);
         }
 
         private static List<Order> Bracket(string orderType, string strategy, string target, bool armed)

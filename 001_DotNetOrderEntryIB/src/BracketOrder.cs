@@ -80,10 +80,10 @@ namespace DotNet.OrderEntry.IB
         }
         public double OrderQuantity
         {
-            // Rounds down so the loss at the stop stays within RiskPerTrade. With 100 at risk and
-            // 0.30 per share, this gives floor(333.33) = 333. Equal entry and stop divide by zero,
-            // which for double gives infinity or NaN rather than an exception.
-            get { return Math.Floor(RiskPerTrade / RiskPerShare); }
+            // Rounds toward zero so the loss at the stop stays within RiskPerTrade. With 100 at risk
+            // and 0.30 per share, this gives 333, or -333 for a short. Equal entry and stop divide by
+            // zero, which for double gives infinity or NaN rather than an exception.
+            get { return Math.Truncate(RiskPerTrade / RiskPerShare); }
         }
         public double OrderTotal
         {
