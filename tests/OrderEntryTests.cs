@@ -1,8 +1,10 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -111,6 +113,23 @@ namespace Tests
                 App.Pump(100);
                 app.Form.SetBuyStopPrice(2.50, 2.00);
                 Assert.Equal(new[] { "50.00", "1", "250", "3.00", "3.50" }, Sizing(app));
+
+                // A comma-decimal culture, typed and from the chart.
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Get<TextBox>(app, "textBoxBuy").Text = "2,50";
+                    Get<TextBox>(app, "textBoxStop").Text = "2,00";
+                    App.Call(app.Form, "TextBoxStop_Leave", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "50,00", "1", "250", "3,00", "3,50" }, Sizing(app));
+                    app.Form.SetBuyStopPrice(2.40, 2.00);
+                    Assert.Equal(new[] { "40,00", "1", "240", "2,80", "3,20" }, Sizing(app));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
         }
 

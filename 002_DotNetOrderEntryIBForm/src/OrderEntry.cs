@@ -192,23 +192,23 @@ namespace DotNet.OrderEntry.IBForm
         {
             if (buyPrice <= 1)
             {
-                this.textBoxBuy.Text = buyPrice.ToString("0.0000", CultureInfo.InvariantCulture);
+                this.textBoxBuy.Text = buyPrice.ToString("0.0000");
                 this.buyPriceScale = 4;
             }
             else
             {
-                this.textBoxBuy.Text = buyPrice.ToString("0.00", CultureInfo.InvariantCulture);
+                this.textBoxBuy.Text = buyPrice.ToString("0.00");
                 this.buyPriceScale = 2;
             }
 
             if (stopPrice <= 1)
             {
-                this.textBoxStop.Text = stopPrice.ToString("0.0000", CultureInfo.InvariantCulture);
+                this.textBoxStop.Text = stopPrice.ToString("0.0000");
                 this.stopPriceScale = 4;
             }
             else
             {
-                this.textBoxStop.Text = stopPrice.ToString("0.00", CultureInfo.InvariantCulture);
+                this.textBoxStop.Text = stopPrice.ToString("0.00");
                 this.stopPriceScale = 2;
             }
 
@@ -328,6 +328,7 @@ namespace DotNet.OrderEntry.IBForm
             comboBoxOrderType.Text = Properties.Settings.Default.ordertype;
             comboBoxGroup.SelectedValue = Properties.Settings.Default.groupsync;
             barCheckItemTopMost.Checked = Properties.Settings.Default.pintopmost;
+            this.TopMost = barCheckItemTopMost.Checked;
         }
 
         private void showAboutScreen()
@@ -576,9 +577,9 @@ namespace DotNet.OrderEntry.IBForm
                         // places. The rounding here flows into the quantity and target
                         // calculations that follow.
                         if (buyPriceScale > 2 || stopPriceScale > 2)
-                            labelRiskCentsDisp.Text = riskCents.ToString("0.0000", CultureInfo.InvariantCulture);
+                            labelRiskCentsDisp.Text = riskCents.ToString("0.0000");
                         else
-                            labelRiskCentsDisp.Text = riskCents.ToString("0.00", CultureInfo.InvariantCulture);
+                            labelRiskCentsDisp.Text = riskCents.ToString("0.00");
 
                         // Sizing example: risk per trade 500, entry 2.50, stop 2.00, multiplier
                         // 100. Risk is 0.50 × 100 = 50.00, so the quantity is floor(500 / 50) =
@@ -595,13 +596,13 @@ namespace DotNet.OrderEntry.IBForm
                         double riskCounterTwo = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 2 / double.Parse(currentContractDetails.Contract.Multiplier)));
                         if (buyPriceScale > 2 || stopPriceScale > 2)
                         {
-                            labelOneRDisp.Text = riskCounterOne.ToString("0.0000", CultureInfo.InvariantCulture);
-                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.0000", CultureInfo.InvariantCulture);
+                            labelOneRDisp.Text = riskCounterOne.ToString("0.0000");
+                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.0000");
                         }
                         else
                         {
-                            labelOneRDisp.Text = riskCounterOne.ToString("0.00", CultureInfo.InvariantCulture);
-                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.00", CultureInfo.InvariantCulture);
+                            labelOneRDisp.Text = riskCounterOne.ToString("0.00");
+                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.00");
                         }
                     } 
                     else if (currentContractDetails.Contract.SecType == "STK")
@@ -611,9 +612,9 @@ namespace DotNet.OrderEntry.IBForm
                         double riskCents = (double.Parse(textBoxBuy.Text) - double.Parse(textBoxStop.Text));
 
                         if (buyPriceScale > 2 || stopPriceScale > 2)
-                            labelRiskCentsDisp.Text = riskCents.ToString("0.0000", CultureInfo.InvariantCulture);
+                            labelRiskCentsDisp.Text = riskCents.ToString("0.0000");
                         else
-                            labelRiskCentsDisp.Text = riskCents.ToString("0.00", CultureInfo.InvariantCulture);
+                            labelRiskCentsDisp.Text = riskCents.ToString("0.00");
 
                         // Stock example: risk per trade 100, entry 20.00, stop 19.50. Risk is 0.50
                         // a share, quantity is 200, total is 4000.00, 1R is 20.50 and 2R is 21.00.
@@ -625,13 +626,13 @@ namespace DotNet.OrderEntry.IBForm
 
                         if (buyPriceScale > 2 || stopPriceScale > 2)
                         {
-                            labelOneRDisp.Text = riskCounterOne.ToString("0.0000", CultureInfo.InvariantCulture);
-                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.0000", CultureInfo.InvariantCulture);
+                            labelOneRDisp.Text = riskCounterOne.ToString("0.0000");
+                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.0000");
                         }
                         else
                         {
-                            labelOneRDisp.Text = riskCounterOne.ToString("0.00", CultureInfo.InvariantCulture);
-                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.00", CultureInfo.InvariantCulture);
+                            labelOneRDisp.Text = riskCounterOne.ToString("0.00");
+                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.00");
                         }
                     }
                     UpdateChecklistSpreadData();
