@@ -1,6 +1,7 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DotNet.OrderEntry.IB;
+using DotNet.OrderEntry.IB.messages;
 using DotNet.OrderEntry.IBForm;
 using System.Linq;
 using System.Windows.Forms;
@@ -69,7 +70,12 @@ namespace Tests
                 Assert.True(watchlist.TopMost);
                 App.Pump(() => App.Get<BarEditItem>(watchlist, "barEditManagedAccounts").EditValue != null);
                 App.Get<BarEditItem>(watchlist, "barTextBoxSymbol").EditValue = "ACME";
-                App.Get<SearchLookUpEdit>(watchlist, "searchPatternLookup").EditValue = PatternNames.BullishInside;
+                // With no pattern chosen (the lookup's empty row), the end of history runs the checks.
+                var pattern = App.Get<SearchLookUpEdit>(watchlist, "searchPatternLookup");
+                pattern.EditValue = null;
+                App.Pump(() => App.Get<bool>(watchlist, "endReceived"));
+                watchlist.OnNext(new HistoricalDataMessage(watchlist._reqId));
+                pattern.EditValue = PatternNames.BullishInside;
                 App.Pump(() => App.Get<bool>(watchlist, "endReceived") && App.Get<bool>(watchlist, "marketOpen"));
                 App.Pump(1000);
                 Assert.False(App.Get<bool>(watchlist, "tradingHourEnabled"));

@@ -393,13 +393,13 @@ namespace DotNet.OrderEntry.IBForm {
 
                 // At least 21 bars are needed. Each pattern check gets exactly the last 21 bars,
                 // and the order handlers index into that window from its end.
-                if (searchPatternLookup.EditValue.ToString() == PatternNames.Bullish3Inside && messages.Count > 20) {
+                if ((string)searchPatternLookup.EditValue == PatternNames.Bullish3Inside && messages.Count > 20) {
                     indicatorManager.GetBullish3Inside(messages.TakeLast(21).ToList());
-                } else if (searchPatternLookup.EditValue.ToString() == PatternNames.Bearish3Inside && messages.Count > 20) {
+                } else if ((string)searchPatternLookup.EditValue == PatternNames.Bearish3Inside && messages.Count > 20) {
                     indicatorManager.GetBearish3Inside(messages.TakeLast(21).ToList());
-                } else if (searchPatternLookup.EditValue.ToString() == PatternNames.BullishInside && messages.Count > 20) {
+                } else if ((string)searchPatternLookup.EditValue == PatternNames.BullishInside && messages.Count > 20) {
                     indicatorManager.GetBullishInside(messages.TakeLast(21).ToList());
-                } else if (searchPatternLookup.EditValue.ToString() == PatternNames.BearishInside && messages.Count > 20) {
+                } else if ((string)searchPatternLookup.EditValue == PatternNames.BearishInside && messages.Count > 20) {
                     indicatorManager.GetBearishInside(messages.TakeLast(21).ToList());
                 }
             }
@@ -714,7 +714,7 @@ namespace DotNet.OrderEntry.IBForm {
             // whose toggle is on. Each window includes its start and excludes its end, so a time
             // exactly on a boundary belongs to the later window.
             tradingHourEnabled = false;
-            if (serverTime >= tradingHoursStart && serverTime < PreFirstHour && barTogglePreFirstHour.Checked) {
+            if (serverTime >= LocalTimeStart && serverTime < PreFirstHour && barTogglePreFirstHour.Checked) {
                 tradingHourEnabled = true;
             } else if (serverTime >= PreFirstHour && serverTime < PreSecondHour && barTogglePreSecondHour.Checked) {
                 tradingHourEnabled = true;
