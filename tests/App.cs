@@ -41,7 +41,7 @@ namespace Tests
             dialogCloser.Tick += (s, e) => CloseDialogs();
             dialogCloser.Start();
             Get<ComboBox>(Form, "comboBoxGroup").DataSource = IBTypes.PopulateDisplayGroupItems();
-            Call(Form, "PopulateStategyItems");
+            Call(Form, "PopulateStrategyItems");
             Call(Form, "PopulateOrderTypes");
             Call(Form, "SetDefaultValues");
             if (connect) Call(Form, "ConnectIB");
@@ -54,7 +54,7 @@ namespace Tests
             var group = Get<ComboBox>(Form, "comboBoxGroup");
             group.SelectedIndex = 0;
             group.SelectedIndex = 1;
-            Pump(() => Get<Label>(Form, "textBoxSymbol").Text == symbol);
+            Pump(() => Get<Label>(Form, "labelSymbolDisp").Text == symbol);
         }
 
         private void CloseDialogs()

@@ -70,7 +70,7 @@ namespace Tests
         {
             using (var app = new App())
             {
-                var symbol = Get<Label>(app, "textBoxSymbol");
+                var symbol = Get<Label>(app, "labelSymbolDisp");
                 var risk = Get<Label>(app, "labelRiskPerTradeDisp");
                 app.ShowGroup("ACME");
                 Assert.Equal("ACME", symbol.Text);

@@ -37,7 +37,7 @@ namespace DotNet.OrderEntry.IBForm
         private List<Checklist> checklistForms;
         private int checklistCounter = 5001;
         private List<PatternWatchlist> patternWatchlistForms;
-        private int patternTrackerCounter = 6001;
+        private int patternWatchlistCounter = 6001;
 
         public HistoricalDataManager historyDataManager;
         public OrderManager orderManager;
@@ -345,7 +345,7 @@ namespace DotNet.OrderEntry.IBForm
         private void OrderEntry_Load(object sender, EventArgs e)
         {
             comboBoxGroup.DataSource = IBTypes.PopulateDisplayGroupItems();
-            PopulateStategyItems();
+            PopulateStrategyItems();
             PopulateOrderTypes();
             SetDefaultValues();
 
@@ -359,7 +359,7 @@ namespace DotNet.OrderEntry.IBForm
             comboBoxOrderType.Text = Properties.Settings.Default.ordertype;
         }
 
-        private void PopulateStategyItems()
+        private void PopulateStrategyItems()
         {
             comboBoxStrategy.DataSource = OrderEntryGlobal.Strategy;
             comboBoxStrategy.Text = Properties.Settings.Default.strategy;
@@ -447,12 +447,12 @@ namespace DotNet.OrderEntry.IBForm
             {
                 // Option display example: symbol, then the expiry as "MMMdd 'yy", then the strike
                 // and right.
-                sc.Post(t => textBoxSymbol.Text = currentContractDetails.Contract.Symbol + " " + currentContractDetails.Contract.LastTradeDateOrContractMonth.ConvertIBDateToDateTime().ToString("MMMdd") + " '" + currentContractDetails.Contract.LastTradeDateOrContractMonth.ConvertIBDateToDateTime().ToString("yy") + " " + $"{currentContractDetails.Contract.Strike} {currentContractDetails.Contract.Right}", null);
+                sc.Post(t => labelSymbolDisp.Text = currentContractDetails.Contract.Symbol + " " + currentContractDetails.Contract.LastTradeDateOrContractMonth.ConvertIBDateToDateTime().ToString("MMMdd") + " '" + currentContractDetails.Contract.LastTradeDateOrContractMonth.ConvertIBDateToDateTime().ToString("yy") + " " + $"{currentContractDetails.Contract.Strike} {currentContractDetails.Contract.Right}", null);
                 sc.Post(t => labelRiskPerTradeDisp.Text = Properties.Settings.Default.riskpertradeoptions.ToString(), null);
             }
             else
             {
-                sc.Post(t => textBoxSymbol.Text = currentContractDetails.Contract.Symbol ?? "", null);
+                sc.Post(t => labelSymbolDisp.Text = currentContractDetails.Contract.Symbol ?? "", null);
                 sc.Post(t => labelRiskPerTradeDisp.Text = Properties.Settings.Default.riskpertrade.ToString(), null);
             }
         }
@@ -463,7 +463,7 @@ namespace DotNet.OrderEntry.IBForm
             {
                 foreach (Checklist f in checklistForms)
                 {
-                    f.UpdateSymbol(textBoxSymbol.Text);
+                    f.UpdateSymbol(labelSymbolDisp.Text);
                 }
             }
             catch (Exception s)
@@ -497,8 +497,8 @@ namespace DotNet.OrderEntry.IBForm
             {
                 foreach (ChartTrader f in chartTraderForms)
                 {
-                    f.SetStockSeriesName(textBoxSymbol.Text);
-                    f.UpdateSymbolName(textBoxSymbol.Text);
+                    f.SetStockSeriesName(labelSymbolDisp.Text);
+                    f.UpdateSymbolName(labelSymbolDisp.Text);
                 }
             }
             catch(Exception s)
@@ -516,8 +516,8 @@ namespace DotNet.OrderEntry.IBForm
             DateTime marketOpen = DateTime.Today.AddHours(9).AddMinutes(30); ;
             DateTime marketClose = DateTime.Today.AddHours(16);
             TimeZoneInfo timezoneEastern = TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time");
-            DateTime timeUtc = TimeZoneInfo.ConvertTime(DateTime.UtcNow, timezoneEastern);
-            if (marketOpen < timeUtc && marketClose > timeUtc)
+            DateTime timeEastern = TimeZoneInfo.ConvertTime(DateTime.UtcNow, timezoneEastern);
+            if (marketOpen < timeEastern && marketClose > timeEastern)
             {
                 return true;
             }
@@ -542,7 +542,7 @@ namespace DotNet.OrderEntry.IBForm
             }
         }
 
-        private void TextBoxSymbol_TextChanged(object sender, EventArgs e)
+        private void LabelSymbolDisp_TextChanged(object sender, EventArgs e)
         {
             ResetForm();
         }
@@ -592,17 +592,17 @@ namespace DotNet.OrderEntry.IBForm
                         // back by the multiplier to get a price distance. Example: entry 2.50 with
                         // a risk of 50 and multiplier 100 gives 1R = 3.00 and 2R = 3.50. For
                         // shorts the risk is negative, so the targets fall below the entry.
-                        double riskCounterOne = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 1 / double.Parse(currentContractDetails.Contract.Multiplier)));
-                        double riskCounterTwo = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 2 / double.Parse(currentContractDetails.Contract.Multiplier)));
+                        double oneRTarget = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 1 / double.Parse(currentContractDetails.Contract.Multiplier)));
+                        double twoRTarget = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 2 / double.Parse(currentContractDetails.Contract.Multiplier)));
                         if (buyPriceScale > 2 || stopPriceScale > 2)
                         {
-                            labelOneRDisp.Text = riskCounterOne.ToString("0.0000");
-                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.0000");
+                            labelOneRDisp.Text = oneRTarget.ToString("0.0000");
+                            labelTwoRDisp.Text = twoRTarget.ToString("0.0000");
                         }
                         else
                         {
-                            labelOneRDisp.Text = riskCounterOne.ToString("0.00");
-                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.00");
+                            labelOneRDisp.Text = oneRTarget.ToString("0.00");
+                            labelTwoRDisp.Text = twoRTarget.ToString("0.00");
                         }
                     } 
                     else if (currentContractDetails.Contract.SecType == "STK")
@@ -621,18 +621,18 @@ namespace DotNet.OrderEntry.IBForm
                         double quantity = Math.Floor(Math.Abs(double.Parse(labelRiskPerTradeDisp.Text)) / Math.Abs(double.Parse(labelRiskCentsDisp.Text)));
                         labelQuantityDisp.Text = quantity.ToString();
                         labelTotalDisp.Text = ((double.Parse(textBoxBuy.Text) * double.Parse(labelQuantityDisp.Text))).ToString("0.00", CultureInfo.InvariantCulture);
-                        double riskCounterOne = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 1));
-                        double riskCounterTwo = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 2));
+                        double oneRTarget = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 1));
+                        double twoRTarget = (double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * 2));
 
                         if (buyPriceScale > 2 || stopPriceScale > 2)
                         {
-                            labelOneRDisp.Text = riskCounterOne.ToString("0.0000");
-                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.0000");
+                            labelOneRDisp.Text = oneRTarget.ToString("0.0000");
+                            labelTwoRDisp.Text = twoRTarget.ToString("0.0000");
                         }
                         else
                         {
-                            labelOneRDisp.Text = riskCounterOne.ToString("0.00");
-                            labelTwoRDisp.Text = riskCounterTwo.ToString("0.00");
+                            labelOneRDisp.Text = oneRTarget.ToString("0.00");
+                            labelTwoRDisp.Text = twoRTarget.ToString("0.00");
                         }
                     }
                     UpdateChecklistSpreadData();
@@ -810,7 +810,7 @@ namespace DotNet.OrderEntry.IBForm
             {
                 // Prices are checked before anything is calculated. A short needs the stop
                 // strictly above the entry.
-                if (string.IsNullOrWhiteSpace(textBoxSymbol.Text) || string.IsNullOrWhiteSpace(textBoxBuy.Text) || string.IsNullOrWhiteSpace(textBoxStop.Text))
+                if (string.IsNullOrWhiteSpace(labelSymbolDisp.Text) || string.IsNullOrWhiteSpace(textBoxBuy.Text) || string.IsNullOrWhiteSpace(textBoxStop.Text))
                 {
                     MessageBox.Show("Symbol, Buy Price and Stop Price must be filled out!", "Missing Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     textBoxBuy.Focus();
@@ -820,7 +820,7 @@ namespace DotNet.OrderEntry.IBForm
                     MessageBox.Show("Stop must be higher than Buy price to go short stock!", "Short Stock Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     textBoxBuy.Focus();
                 }
-                else if (!string.IsNullOrWhiteSpace(textBoxSymbol.Text) && !string.IsNullOrWhiteSpace(textBoxBuy.Text) && !string.IsNullOrWhiteSpace(textBoxStop.Text))
+                else if (!string.IsNullOrWhiteSpace(labelSymbolDisp.Text) && !string.IsNullOrWhiteSpace(textBoxBuy.Text) && !string.IsNullOrWhiteSpace(textBoxStop.Text))
                 {
                     // The values are recalculated right before building the orders, so quantity
                     // and targets match the current prices and not stale labels.
@@ -846,7 +846,7 @@ namespace DotNet.OrderEntry.IBForm
         {
             try
             {
-                if (string.IsNullOrWhiteSpace(textBoxSymbol.Text) || string.IsNullOrWhiteSpace(textBoxBuy.Text) || string.IsNullOrWhiteSpace(textBoxStop.Text))
+                if (string.IsNullOrWhiteSpace(labelSymbolDisp.Text) || string.IsNullOrWhiteSpace(textBoxBuy.Text) || string.IsNullOrWhiteSpace(textBoxStop.Text))
                 {
                     XtraMessageBox.Show("Symbol, Buy Price and Stop Price must be filled out!", "Missing Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     textBoxBuy.Focus();
@@ -856,7 +856,7 @@ namespace DotNet.OrderEntry.IBForm
                     XtraMessageBox.Show("Stop must be lower than Buy price to go long stock!", "Long Stock Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     textBoxBuy.Focus();
                 }
-                else if (!string.IsNullOrWhiteSpace(textBoxSymbol.Text) && !string.IsNullOrWhiteSpace(textBoxBuy.Text) && !string.IsNullOrWhiteSpace(textBoxStop.Text))
+                else if (!string.IsNullOrWhiteSpace(labelSymbolDisp.Text) && !string.IsNullOrWhiteSpace(textBoxBuy.Text) && !string.IsNullOrWhiteSpace(textBoxStop.Text))
                 {
                     CalculateValues();
                     Contract contract = currentContractDetails.Contract;
@@ -929,7 +929,7 @@ namespace DotNet.OrderEntry.IBForm
             }
         }
 
-        private void textBoxSymbol_Leave(object sender, EventArgs e)
+        private void labelSymbolDisp_Leave(object sender, EventArgs e)
         {
             
         }
@@ -967,7 +967,7 @@ namespace DotNet.OrderEntry.IBForm
             if (!ShowChecklist)
             {
                 ShowChecklist = true;
-                Checklist checklistForm = new Checklist(this, checklistCounter, textBoxSymbol.Text);
+                Checklist checklistForm = new Checklist(this, checklistCounter, labelSymbolDisp.Text);
                 checklistForms.Add(checklistForm);
                 checklistForm.Show();
                 UpdateChecklistFormsData();
@@ -981,7 +981,7 @@ namespace DotNet.OrderEntry.IBForm
         private void barButtonItemChartTrader_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             chartTraderCounter++;
-            ChartTrader chartTraderForm = new ChartTrader(this, chartTraderCounter, textBoxSymbol.Text);
+            ChartTrader chartTraderForm = new ChartTrader(this, chartTraderCounter, labelSymbolDisp.Text);
             chartTraderForms.Add(chartTraderForm);
             chartTraderForm.Show();
         }
@@ -1033,9 +1033,9 @@ namespace DotNet.OrderEntry.IBForm
         /// </summary>
         private void barButtonItemPatternWatchlist_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            patternTrackerCounter++;
+            patternWatchlistCounter++;
             contractManagerRequestCounter++;
-            PatternWatchlist patternWatchlist = new PatternWatchlist(this, patternTrackerCounter, contractManagerRequestCounter);
+            PatternWatchlist patternWatchlist = new PatternWatchlist(this, patternWatchlistCounter, contractManagerRequestCounter);
             patternWatchlistForms.Add(patternWatchlist);
             patternWatchlist.Show();
         }
@@ -1174,10 +1174,10 @@ namespace DotNet.OrderEntry.IBForm
             this.comboBoxStrategy = new System.Windows.Forms.ComboBox();
             this.comboBoxRiskTarget = new System.Windows.Forms.ComboBox();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
-            this.bar2 = new DevExpress.XtraBars.Bar();
+            this.barMainMenu = new DevExpress.XtraBars.Bar();
             this.barSubItemTools = new DevExpress.XtraBars.BarSubItem();
             this.barButtonLicenseManagement = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSettings = new DevExpress.XtraBars.BarButtonItem();
             this.barSubItemView = new DevExpress.XtraBars.BarSubItem();
             this.barButtonItemChartTrader = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemChecklist = new DevExpress.XtraBars.BarButtonItem();
@@ -1191,7 +1191,7 @@ namespace DotNet.OrderEntry.IBForm
             this.barEditItemManagedAccounts = new DevExpress.XtraBars.BarEditItem();
             this.ComboBoxManagedAccounts = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.barCheckItemTopMost = new DevExpress.XtraBars.BarCheckItem();
-            this.bar1 = new DevExpress.XtraBars.Bar();
+            this.barStatus = new DevExpress.XtraBars.Bar();
             this.barCurrentTime = new DevExpress.XtraBars.BarStaticItem();
             this.barStatusConnection = new DevExpress.XtraBars.BarButtonItem();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
@@ -1205,7 +1205,7 @@ namespace DotNet.OrderEntry.IBForm
             this.barButtonItemTopMost = new DevExpress.XtraBars.BarButtonItem();
             this.barToggleSwitchItem1 = new DevExpress.XtraBars.BarToggleSwitchItem();
             this.timerGetServerTime = new System.Windows.Forms.Timer(this.components);
-            this.textBoxSymbol = new System.Windows.Forms.Label();
+            this.labelSymbolDisp = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ComboBoxManagedAccounts)).BeginInit();
             this.SuspendLayout();
@@ -1396,8 +1396,8 @@ namespace DotNet.OrderEntry.IBForm
             this.comboBoxRiskTarget.TabIndex = 40;
             this.comboBoxRiskTarget.SelectedValueChanged += new System.EventHandler(this.comboBoxRiskTarget_SelectedValueChanged);
             this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
-            this.bar2,
-            this.bar1});
+            this.barMainMenu,
+            this.barStatus});
             this.barManager.DockControls.Add(this.barDockControlTop);
             this.barManager.DockControls.Add(this.barDockControlBottom);
             this.barManager.DockControls.Add(this.barDockControlLeft);
@@ -1406,7 +1406,7 @@ namespace DotNet.OrderEntry.IBForm
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.barSubItemTools,
             this.barButtonLicenseManagement,
-            this.barButtonItem1,
+            this.barButtonItemSettings,
             this.barSubItemView,
             this.barSubItemHelp,
             this.barButtonItemChecklist,
@@ -1427,40 +1427,40 @@ namespace DotNet.OrderEntry.IBForm
             this.barButtonItemPatternWatchlist,
             this.barCurrentTime,
             this.barStatusConnection});
-            this.barManager.MainMenu = this.bar2;
+            this.barManager.MainMenu = this.barMainMenu;
             this.barManager.MaxItemId = 23;
             this.barManager.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.ComboBoxManagedAccounts});
-            this.barManager.StatusBar = this.bar1;
-            this.bar2.BarName = "Main menu";
-            this.bar2.DockCol = 0;
-            this.bar2.DockRow = 0;
-            this.bar2.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            this.barManager.StatusBar = this.barStatus;
+            this.barMainMenu.BarName = "Main menu";
+            this.barMainMenu.DockCol = 0;
+            this.barMainMenu.DockRow = 0;
+            this.barMainMenu.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.barMainMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemTools),
             new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemView),
             new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemHelp),
             new DevExpress.XtraBars.LinkPersistInfo(this.barEditItemManagedAccounts),
             new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItemTopMost)});
-            this.bar2.OptionsBar.AllowQuickCustomization = false;
-            this.bar2.OptionsBar.DrawDragBorder = false;
-            this.bar2.OptionsBar.MultiLine = true;
-            this.bar2.OptionsBar.UseWholeRow = true;
-            this.bar2.Text = "Main menu";
+            this.barMainMenu.OptionsBar.AllowQuickCustomization = false;
+            this.barMainMenu.OptionsBar.DrawDragBorder = false;
+            this.barMainMenu.OptionsBar.MultiLine = true;
+            this.barMainMenu.OptionsBar.UseWholeRow = true;
+            this.barMainMenu.Text = "Main menu";
             this.barSubItemTools.Caption = "Tools";
             this.barSubItemTools.Id = 0;
             this.barSubItemTools.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonLicenseManagement),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSettings)});
             this.barSubItemTools.Name = "barSubItemTools";
             this.barButtonLicenseManagement.Caption = "License Management";
             this.barButtonLicenseManagement.Id = 1;
             this.barButtonLicenseManagement.Name = "barButtonLicenseManagement";
             this.barButtonLicenseManagement.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonLicenseManagement_ItemClick);
-            this.barButtonItem1.Caption = "Settings";
-            this.barButtonItem1.Id = 2;
-            this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSettings_ItemClick);
+            this.barButtonItemSettings.Caption = "Settings";
+            this.barButtonItemSettings.Id = 2;
+            this.barButtonItemSettings.Name = "barButtonItemSettings";
+            this.barButtonItemSettings.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSettings_ItemClick);
             this.barSubItemView.Caption = "View";
             this.barSubItemView.Id = 3;
             this.barSubItemView.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -1526,18 +1526,18 @@ namespace DotNet.OrderEntry.IBForm
             this.barCheckItemTopMost.ImageOptions.Image = global::DotNet.OrderEntry.IBForm.Properties.Resources.pin;
             this.barCheckItemTopMost.Name = "barCheckItemTopMost";
             this.barCheckItemTopMost.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItemTopMost_CheckedChanged);
-            this.bar1.BarName = "Custom 3";
-            this.bar1.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
-            this.bar1.DockCol = 0;
-            this.bar1.DockRow = 0;
-            this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
-            this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            this.barStatus.BarName = "Custom 3";
+            this.barStatus.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
+            this.barStatus.DockCol = 0;
+            this.barStatus.DockRow = 0;
+            this.barStatus.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
+            this.barStatus.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barCurrentTime),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStatusConnection)});
-            this.bar1.OptionsBar.AllowQuickCustomization = false;
-            this.bar1.OptionsBar.DrawDragBorder = false;
-            this.bar1.OptionsBar.UseWholeRow = true;
-            this.bar1.Text = "BottomBar";
+            this.barStatus.OptionsBar.AllowQuickCustomization = false;
+            this.barStatus.OptionsBar.DrawDragBorder = false;
+            this.barStatus.OptionsBar.UseWholeRow = true;
+            this.barStatus.Text = "BottomBar";
             this.barCurrentTime.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
             this.barCurrentTime.Caption = "Current Time";
             this.barCurrentTime.Id = 21;
@@ -1598,17 +1598,17 @@ namespace DotNet.OrderEntry.IBForm
             this.timerGetServerTime.Enabled = true;
             this.timerGetServerTime.Interval = 500;
             this.timerGetServerTime.Tick += new System.EventHandler(this.timerGetServerTime_Tick);
-            this.textBoxSymbol.AutoSize = true;
-            this.textBoxSymbol.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
-            this.textBoxSymbol.Location = new System.Drawing.Point(96, 70);
-            this.textBoxSymbol.Name = "textBoxSymbol";
-            this.textBoxSymbol.Size = new System.Drawing.Size(0, 20);
-            this.textBoxSymbol.TabIndex = 45;
-            this.textBoxSymbol.TextChanged += new System.EventHandler(this.TextBoxSymbol_TextChanged);
+            this.labelSymbolDisp.AutoSize = true;
+            this.labelSymbolDisp.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            this.labelSymbolDisp.Location = new System.Drawing.Point(96, 70);
+            this.labelSymbolDisp.Name = "labelSymbolDisp";
+            this.labelSymbolDisp.Size = new System.Drawing.Size(0, 20);
+            this.labelSymbolDisp.TabIndex = 45;
+            this.labelSymbolDisp.TextChanged += new System.EventHandler(this.LabelSymbolDisp_TextChanged);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(421, 340);
-            this.Controls.Add(this.textBoxSymbol);
+            this.Controls.Add(this.labelSymbolDisp);
             this.Controls.Add(this.comboBoxRiskTarget);
             this.Controls.Add(this.comboBoxStrategy);
             this.Controls.Add(this.comboBoxGroup);
@@ -1678,10 +1678,10 @@ namespace DotNet.OrderEntry.IBForm
         private System.Windows.Forms.ComboBox comboBoxStrategy;
         private System.Windows.Forms.ComboBox comboBoxRiskTarget;
         private DevExpress.XtraBars.BarManager barManager;
-        private DevExpress.XtraBars.Bar bar2;
+        private DevExpress.XtraBars.Bar barMainMenu;
         private DevExpress.XtraBars.BarSubItem barSubItemTools;
         private DevExpress.XtraBars.BarButtonItem barButtonLicenseManagement;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSettings;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
@@ -1705,10 +1705,10 @@ namespace DotNet.OrderEntry.IBForm
         private DevExpress.XtraBars.BarButtonItem barButtonItemPatternWatchlist;
         public DevExpress.XtraEditors.Repository.RepositoryItemComboBox ComboBoxManagedAccounts;
         public DevExpress.XtraBars.BarEditItem barEditItemManagedAccounts;
-        private DevExpress.XtraBars.Bar bar1;
+        private DevExpress.XtraBars.Bar barStatus;
         public DevExpress.XtraBars.BarStaticItem barCurrentTime;
         private System.Windows.Forms.Timer timerGetServerTime;
         private DevExpress.XtraBars.BarButtonItem barStatusConnection;
-        private System.Windows.Forms.Label textBoxSymbol;
+        private System.Windows.Forms.Label labelSymbolDisp;
     }
 }
