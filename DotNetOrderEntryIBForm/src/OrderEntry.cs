@@ -120,22 +120,22 @@ namespace DotNet.OrderEntry.IBForm
                 {
                     if (buyPriceScale > 2)
                     {
-                        textBoxBuy.Text = Convert.ToString(Convert.ToDecimal(textBoxBuy.Text) + (decimal)0.0001);
+                        textBoxBuy.Text = Convert.ToString(Convert.ToDecimal(textBoxBuy.Text) + 0.0001m);
                     }
                     else
                     {
-                        textBoxBuy.Text = Convert.ToString(Convert.ToDecimal(textBoxBuy.Text) + (decimal)0.01);
+                        textBoxBuy.Text = Convert.ToString(Convert.ToDecimal(textBoxBuy.Text) + 0.01m);
                     }
                 }
                 else
                 {
                     if (buyPriceScale > 2)
                     {
-                        textBoxBuy.Text = Convert.ToString(Convert.ToDecimal(textBoxBuy.Text) - (decimal)0.0001);
+                        textBoxBuy.Text = Convert.ToString(Convert.ToDecimal(textBoxBuy.Text) - 0.0001m);
                     }
                     else
                     {
-                        textBoxBuy.Text = Convert.ToString(Convert.ToDecimal(textBoxBuy.Text) - (decimal)0.01);
+                        textBoxBuy.Text = Convert.ToString(Convert.ToDecimal(textBoxBuy.Text) - 0.01m);
                     }
                 }
             }
@@ -153,22 +153,22 @@ namespace DotNet.OrderEntry.IBForm
                 {
                     if (stopPriceScale > 2)
                     {
-                        textBoxStop.Text = Convert.ToString(Convert.ToDecimal(textBoxStop.Text) + (decimal)0.0001);
+                        textBoxStop.Text = Convert.ToString(Convert.ToDecimal(textBoxStop.Text) + 0.0001m);
                     }
                     else
                     {
-                        textBoxStop.Text = Convert.ToString(Convert.ToDecimal(textBoxStop.Text) + (decimal)0.01);
+                        textBoxStop.Text = Convert.ToString(Convert.ToDecimal(textBoxStop.Text) + 0.01m);
                     }
                 }
                 else
                 {
                     if (stopPriceScale > 2)
                     {
-                        textBoxStop.Text = Convert.ToString(Convert.ToDecimal(textBoxStop.Text) - (decimal)0.0001);
+                        textBoxStop.Text = Convert.ToString(Convert.ToDecimal(textBoxStop.Text) - 0.0001m);
                     }
                     else
                     {
-                        textBoxStop.Text = Convert.ToString(Convert.ToDecimal(textBoxStop.Text) - (decimal)0.01);
+                        textBoxStop.Text = Convert.ToString(Convert.ToDecimal(textBoxStop.Text) - 0.01m);
                     }
                 }
             }
@@ -513,7 +513,7 @@ namespace DotNet.OrderEntry.IBForm
         /// </summary>
         public bool MarketOpen()
         {
-            DateTime marketOpen = DateTime.Today.AddHours(9).AddMinutes(30); ;
+            DateTime marketOpen = DateTime.Today.AddHours(9).AddMinutes(30);
             DateTime marketClose = DateTime.Today.AddHours(16);
             TimeZoneInfo timezoneEastern = TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time");
             DateTime timeEastern = TimeZoneInfo.ConvertTime(DateTime.UtcNow, timezoneEastern);
@@ -713,7 +713,7 @@ namespace DotNet.OrderEntry.IBForm
                         // distance and each later level steps by another half. This half-R step is
                         // used in both the option and stock branches.
                         orderTarg.LmtPrice = Math.Round(double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * .5 / double.Parse(currentContractDetails.Contract.Multiplier)), 2);
-                        double orderScalePercent = (double)(Convert.ToDouble(Properties.Settings.Default.scalepercent) / 100);
+                        double orderScalePercent = Convert.ToDouble(Properties.Settings.Default.scalepercent) / 100;
                         // Scale example: a quantity of 10 with scalepercent 30 gives an initial
                         // level of ceil(3.0) = 3 and subsequent levels of 7. Rounding up means the
                         // initial level is at least 1 whenever the quantity and the percent are
@@ -727,7 +727,7 @@ namespace DotNet.OrderEntry.IBForm
                     else if (currentContractDetails.Contract.SecType == "STK")
                     {
                         orderTarg.LmtPrice = Math.Round(double.Parse(textBoxBuy.Text) + (double.Parse(labelRiskCentsDisp.Text) * .5), 2);
-                        double orderScalePercent = (double)(Convert.ToDouble(Properties.Settings.Default.scalepercent) / 100);
+                        double orderScalePercent = Convert.ToDouble(Properties.Settings.Default.scalepercent) / 100;
                         int scaleInit = Convert.ToInt32(Math.Ceiling(Math.Abs(double.Parse(labelQuantityDisp.Text)) * orderScalePercent));
                         int scaleSubs = Convert.ToInt32((Math.Abs(double.Parse(labelQuantityDisp.Text)) - scaleInit));
                         orderTarg.ScaleInitLevelSize = scaleInit;
@@ -751,7 +751,7 @@ namespace DotNet.OrderEntry.IBForm
                         // With SCALE at a 2R target, the first limit is 1R and each level steps by
                         // one full risk distance. This reaches 2R on the second level.
                         orderTarg.LmtPrice = double.Parse(labelOneRDisp.Text);
-                        double orderScalePercent = (double)(Convert.ToDouble(Properties.Settings.Default.scalepercent) / 100);
+                        double orderScalePercent = Convert.ToDouble(Properties.Settings.Default.scalepercent) / 100;
                         int scaleInit = Convert.ToInt32(Math.Ceiling(Math.Abs(double.Parse(labelQuantityDisp.Text)) * orderScalePercent));
                         int scaleSubs = Convert.ToInt32((Math.Abs(double.Parse(labelQuantityDisp.Text)) - scaleInit));
                         orderTarg.ScaleInitLevelSize = scaleInit;
@@ -761,7 +761,7 @@ namespace DotNet.OrderEntry.IBForm
                     else if (currentContractDetails.Contract.SecType == "STK")
                     {
                         orderTarg.LmtPrice = double.Parse(labelOneRDisp.Text);
-                        double orderScalePercent = (double)(Convert.ToDouble(Properties.Settings.Default.scalepercent) / 100);
+                        double orderScalePercent = Convert.ToDouble(Properties.Settings.Default.scalepercent) / 100;
                         int scaleInit = Convert.ToInt32(Math.Ceiling(Math.Abs(double.Parse(labelQuantityDisp.Text)) * orderScalePercent));
                         int scaleSubs = Convert.ToInt32((Math.Abs(double.Parse(labelQuantityDisp.Text)) - scaleInit));
                         orderTarg.ScaleInitLevelSize = scaleInit;
@@ -1004,8 +1004,7 @@ namespace DotNet.OrderEntry.IBForm
       
         private void barButtonItemSupport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var mailto = "mailto:support@vendor.example?subject=Bracket Order Trader - Interactive Brokers";
-            Process.Start(mailto);
+            Process.Start("mailto:support@vendor.example?subject=Bracket Order Trader - Interactive Brokers");
         }
 
         private void barCheckItemTopMost_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
