@@ -114,7 +114,7 @@ namespace DotNet.OrderEntry.IBForm
             this.barSubItem1 = new DevExpress.XtraBars.BarSubItem();
             this.barToggleSwitchItem1 = new DevExpress.XtraBars.BarToggleSwitchItem();
             this.barButtonTripleExponentialMovingAverage = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonTripleExponentialMovinAverageTRIX = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonTripleExponentialMovingAverageTRIX = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
             this.barToggleSwitchItem2 = new DevExpress.XtraBars.BarToggleSwitchItem();
             this.barToggleExtendHours = new DevExpress.XtraBars.BarToggleSwitchItem();
@@ -255,7 +255,7 @@ namespace DotNet.OrderEntry.IBForm
             this.barButtonSimpleMovingAverage,
             this.barButtonTriangularMovingAverage,
             this.barButtonTripleExponentialMovingAverage,
-            this.barButtonTripleExponentialMovinAverageTRIX,
+            this.barButtonTripleExponentialMovingAverageTRIX,
             this.barButtonTypicalPrice,
             this.barButtonWeightedClose,
             this.barButtonWeightedMovingAverage,
@@ -717,12 +717,12 @@ namespace DotNet.OrderEntry.IBForm
             this.barButtonTripleExponentialMovingAverage.Name = "barButtonTripleExponentialMovingAverage";
             this.barButtonTripleExponentialMovingAverage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonTripleExponentialMovingAverage_ItemClick);
             // 
-            // barButtonTripleExponentialMovinAverageTRIX
+            // barButtonTripleExponentialMovingAverageTRIX
             // 
-            this.barButtonTripleExponentialMovinAverageTRIX.Caption = "Triple Exponential Moving Average (TRIX)";
-            this.barButtonTripleExponentialMovinAverageTRIX.Id = 48;
-            this.barButtonTripleExponentialMovinAverageTRIX.Name = "barButtonTripleExponentialMovinAverageTRIX";
-            this.barButtonTripleExponentialMovinAverageTRIX.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonTripleExponentialMovinAverageTRIX_ItemClick);
+            this.barButtonTripleExponentialMovingAverageTRIX.Caption = "Triple Exponential Moving Average (TRIX)";
+            this.barButtonTripleExponentialMovingAverageTRIX.Id = 48;
+            this.barButtonTripleExponentialMovingAverageTRIX.Name = "barButtonTripleExponentialMovingAverageTRIX";
+            this.barButtonTripleExponentialMovingAverageTRIX.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonTripleExponentialMovingAverageTRIX_ItemClick);
             // 
             // barButtonItem2
             // 
@@ -1029,7 +1029,7 @@ namespace DotNet.OrderEntry.IBForm
         private DevExpress.XtraEditors.LabelControl labelControlOHLC;
         private DevExpress.XtraBars.BarButtonItem barButtonTriangularMovingAverage;
         private DevExpress.XtraBars.BarButtonItem barButtonTripleExponentialMovingAverage;
-        private DevExpress.XtraBars.BarButtonItem barButtonTripleExponentialMovinAverageTRIX;
+        private DevExpress.XtraBars.BarButtonItem barButtonTripleExponentialMovingAverageTRIX;
         private DevExpress.XtraBars.BarButtonItem barButtonTypicalPrice;
         private DevExpress.XtraBars.BarButtonItem barButtonWeightedClose;
         private DevExpress.XtraBars.BarButtonItem barButtonWeightedMovingAverage;

@@ -186,8 +186,6 @@ namespace DotNet.OrderEntry.IBForm
         {
             if (e.Series.Name == barTextBoxSymbol.EditValue.ToString())
             {
-                CandleStickDrawOptions candleOpt = e.SeriesDrawOptions as CandleStickDrawOptions;
-
                 // The candle's drawn colour is kept on the point so the matching volume bar can
                 // reuse it; volume bars whose candle has no stored colour keep their default fill.
                 e.SeriesPoint.Tag = e.SeriesDrawOptions.Color;
@@ -662,7 +660,6 @@ namespace DotNet.OrderEntry.IBForm
         private void SetAxisXDateTimeMeasureUnit()
         {
             var diagram = (XYDiagram)chartBarTrading1.Diagram;
-            var view = (CandleStickSeriesView)chartBarTrading1.Series[0].View;
 
 
             switch (barComboBoxTimeFrame.EditValue.ToString())
@@ -982,7 +979,7 @@ namespace DotNet.OrderEntry.IBForm
             }
         }
 
-        private void barButtonTripleExponentialMovinAverageTRIX_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonTripleExponentialMovingAverageTRIX_ItemClick(object sender, ItemClickEventArgs e)
         {
             System.Guid guid = Guid.NewGuid();
             var editor = new IndicatorEditorTriangularMovingAverage(e.Item.Name);
