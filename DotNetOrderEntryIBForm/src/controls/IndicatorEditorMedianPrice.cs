@@ -13,7 +13,7 @@ namespace DotNet.OrderEntry.IBForm.controls
     public class IndicatorEditorMedianPrice : XtraUserControl
     {
 		internal ColorPickEdit colorPicker;
-		private LabelControl labelControlATRColor;
+		private LabelControl labelControlColor;
 		internal System.Windows.Forms.CheckBox checkBoxShowInLegend;
 		private System.ComponentModel.IContainer components = null;
 
@@ -42,7 +42,7 @@ namespace DotNet.OrderEntry.IBForm.controls
         private void InitializeComponent()
         {
 			this.colorPicker = new DevExpress.XtraEditors.ColorPickEdit();
-			this.labelControlATRColor = new DevExpress.XtraEditors.LabelControl();
+			this.labelControlColor = new DevExpress.XtraEditors.LabelControl();
 			this.checkBoxShowInLegend = new System.Windows.Forms.CheckBox();
 			((System.ComponentModel.ISupportInitialize)(this.colorPicker.Properties)).BeginInit();
 			this.SuspendLayout();
@@ -60,15 +60,15 @@ namespace DotNet.OrderEntry.IBForm.controls
 			this.colorPicker.Size = new System.Drawing.Size(199, 22);
 			this.colorPicker.TabIndex = 11;
 			// 
-			// labelControlATRColor
+			// labelControlColor
 			// 
-			this.labelControlATRColor.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-			this.labelControlATRColor.Appearance.Options.UseFont = true;
-			this.labelControlATRColor.Location = new System.Drawing.Point(21, 15);
-			this.labelControlATRColor.Name = "labelControlATRColor";
-			this.labelControlATRColor.Size = new System.Drawing.Size(30, 16);
-			this.labelControlATRColor.TabIndex = 12;
-			this.labelControlATRColor.Text = "Color";
+			this.labelControlColor.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+			this.labelControlColor.Appearance.Options.UseFont = true;
+			this.labelControlColor.Location = new System.Drawing.Point(21, 15);
+			this.labelControlColor.Name = "labelControlColor";
+			this.labelControlColor.Size = new System.Drawing.Size(30, 16);
+			this.labelControlColor.TabIndex = 12;
+			this.labelControlColor.Text = "Color";
 			// 
 			// checkBoxShowInLegend
 			// 
@@ -88,7 +88,7 @@ namespace DotNet.OrderEntry.IBForm.controls
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.checkBoxShowInLegend);
 			this.Controls.Add(this.colorPicker);
-			this.Controls.Add(this.labelControlATRColor);
+			this.Controls.Add(this.labelControlColor);
 			this.Name = "IndicatorEditorMedianPrice";
 			this.Size = new System.Drawing.Size(241, 104);
 			((System.ComponentModel.ISupportInitialize)(this.colorPicker.Properties)).EndInit();
