@@ -87,7 +87,6 @@ namespace DotNet.OrderEntry.IBForm
             get { return tradeRiskCents; }
             set
             {
-                tradeRiskCents = 0;
                 tradeRiskCents = value;
                 labelRiskToSpreadRatioDisp.Text = RiskToSpreadRatio.ToString("0.00", CultureInfo.InvariantCulture);
                 labelRiskToSpreadRatioMinDisp.Text = RiskToSpreadRatioMin.ToString("0.00", CultureInfo.InvariantCulture);
@@ -112,7 +111,6 @@ namespace DotNet.OrderEntry.IBForm
         }
         public void UpdateBidPrice(double newBidPrice)
         {
-            bidPrice = 0;
             bidPrice = newBidPrice;
             // The posted delegate reads bidPrice and askPrice when it runs, not when posted. It
             // therefore shows whichever values are current on the UI thread at that moment.
@@ -161,7 +159,6 @@ namespace DotNet.OrderEntry.IBForm
 
         public void UpdateHighDayPrice(double newHighDayPrice)
         {
-            highDayPrice = 0;
             highDayPrice = newHighDayPrice;
             sc.Post(t => labelHighDayDisp.Text = highDayPrice.ToString("0.00", CultureInfo.InvariantCulture), null);
         }
@@ -172,7 +169,6 @@ namespace DotNet.OrderEntry.IBForm
         }
         public void UpdateLowDayPrice(double newLowDayPrice)
         {
-            lowDayPrice = 0;
             lowDayPrice = newLowDayPrice;
             sc.Post(t => labelLowDayDisp.Text = lowDayPrice.ToString("0.00", CultureInfo.InvariantCulture), null);
         }
@@ -190,7 +186,6 @@ namespace DotNet.OrderEntry.IBForm
         }
         public void UpdateAskPrice(double newAskPrice)
         {
-            askPrice = 0;
             askPrice = newAskPrice;
             sc.Post(t => CalculateSpreadValues(), null);
         }
