@@ -34,7 +34,7 @@ namespace DotNet.OrderEntry.IB
         public event Action<MarketDataObserverMessage> TickSize;
         public event Action<MarketDataObserverMessage> TickString;
         public event Action<MarketDataObserverMessage> TickGeneric;
-        public event Action<MarketDataObserverMessage> TickOptionCommunication;
+        public event Action<MarketDataObserverMessage> TickOptionComputation;
         public event Action<MarketDataObserverMessage> TickReqParams;
         public event Action<MarketDataObserverMessage> MarketDataType;
         public event Action<int, string> DisplayGroupUpdated;
@@ -114,7 +114,7 @@ namespace DotNet.OrderEntry.IB
 
         public void tickOptionComputation(int tickerId, int field, double impliedVolatility, double delta, double optPrice, double pvDividend, double gamma, double vega, double theta, double undPrice)
         {
-            Raise(() => TickOptionCommunication, new MarketDataObserverMessage { TickOptionMessage = new TickOptionMessage(tickerId, field, impliedVolatility, delta, gamma, vega, theta) });
+            Raise(() => TickOptionComputation, new MarketDataObserverMessage { TickOptionMessage = new TickOptionMessage(tickerId, field, impliedVolatility, delta, gamma, vega, theta) });
         }
 
         public void tickReqParams(int tickerId, double minTick, string bboExchange, int snapshotPermissions)

@@ -24,7 +24,7 @@ namespace DotNet.OrderEntry.IB.managers
             ibClient.TickString += TickString;
             ibClient.TickGeneric += TickGeneric;
             // All seven handlers stay attached for the manager's lifetime.
-            ibClient.TickOptionCommunication += TickOptionCommunication;
+            ibClient.TickOptionComputation += TickOptionComputation;
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace DotNet.OrderEntry.IB.managers
         /// This and the handlers below all pass messages through unchanged, iterating a copy so
         /// observers may unsubscribe mid-dispatch.
         /// </summary>
-        public void TickOptionCommunication(MarketDataObserverMessage message)
+        public void TickOptionComputation(MarketDataObserverMessage message)
         {
             foreach (var observer in observersDataMessages.ToList())
             {
