@@ -246,17 +246,17 @@ namespace DotNet.OrderEntry.IBForm {
         /// if it appears in the list; otherwise the first account is used.
         /// </summary>
         public void OnNext(ManagedAccountsMessage value) {
-            var alreadyAdded = false;
+            var foundDefaultAccount = false;
             ComboBoxManagedAccounts.Items.Clear();
             foreach (var account in value.ManagedAccounts) {
                 ComboBoxManagedAccounts.Items.Add(account);
-                if (account == Properties.Settings.Default.defaultaccount) alreadyAdded = true;
+                if (account == Properties.Settings.Default.defaultaccount) foundDefaultAccount = true;
             }
             if (string.IsNullOrEmpty(Properties.Settings.Default.defaultaccount)) {
                 // Items[0] needs at least one managed account in the message.
                 barEditManagedAccounts.EditValue = ComboBoxManagedAccounts.Items[0].ToString();
             } else {
-                if (alreadyAdded)
+                if (foundDefaultAccount)
                     barEditManagedAccounts.EditValue = Properties.Settings.Default.defaultaccount;
                 else
                     barEditManagedAccounts.EditValue = ComboBoxManagedAccounts.Items[0].ToString();
